@@ -31,15 +31,17 @@ namespace UnityEngine
         // of the other's Collider.
         public static void Contact(GameObject a, GameObject b)
         {
-            if (a.GetComponent<Collider>() == null || b.GetComponent<Collider>() == null)
+            var colliderA = a.GetComponent<Collider>();
+            var colliderB = b.GetComponent<Collider>();
+            if (colliderA == null || colliderB == null)
             {
                 return;
             }
             foreach (var message in new[] { "OnCollisionEnter", "OnCollisionStay", "OnCollisionExit" })
             {
-                foreach (var (self, other) in new[] { (a, b), (b, a) })
+                foreach (var (self, other) in new[] { (a, colliderB), (b, colliderA) })
                 {
-                    var collision = new Collision { collider = other.GetComponent<Collider>() };
+                    var collision = new Collision { collider = other };
                     foreach (var script in self.components.OfType<MonoBehaviour>().ToList())
                     {
                         Send(script, message, collision);
