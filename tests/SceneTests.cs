@@ -9,9 +9,9 @@ using Xunit;
 /// <summary>
 /// Plays the example's scene frame by frame, as the program does, and checks what a player sees.
 /// </summary>
-public class JobTests
+public class SceneTests
 {
-    public JobTests()
+    public SceneTests()
     {
         Program.BuildScene();
         Engine.Frame();
